@@ -145,7 +145,7 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
 
             xItem = xnode.SelectSingleNode("DBAlias");
             DBAlias = xItem != null ? xItem.InnerText.ToUpper() : null;
-            ConnectionType = xItem != null ? ConnectionTypeInd.ByAlias : ConnectionTypeInd.Direct;
+            ConnectionType = xItem != null ? ConnectionTypeInd.ByAlias : ConnectionTypeInd.Full;
 
             xItem = xnode.SelectSingleNode("DataSource");
             DataSource = xItem != null ? xItem.InnerText : null;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace Quest.Compare.Schema.Common.PlInterfaces
@@ -181,7 +182,7 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
     }
 
     [Serializable]
-    public class UnaryOperator : CriteriaOperator
+    public partial class UnaryOperator : CriteriaOperator
     {
         public override object Accept(ICriteriaVisitor visitor)
         {
@@ -363,6 +364,19 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
                 return base.IsValid && retVal;
             }
 
+        }
+
+        /// <summary>
+        /// The function name (for Custom, the name operand) and the arguments in parentheses, each
+        /// written as UnaryOperator writes its operand, for example "Upper([Prop])".
+        /// </summary>
+        public override string ToString()
+        {
+            bool bCustom = OperatorType == FunctionOperatorType.Custom;
+            var args = new List<string>();
+            for (int i = bCustom ? 1 : 0; i < operands.Count; i++)
+                args.Add(operands[i] is FunctionOperator ? operands[i].ToString() : "[" + operands[i] + "]");
+            return (bCustom ? operands[0].ToString() : OperatorType.ToString()) + "(" + String.Join(", ", args) + ")";
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
         DataServerDriver
     };
 
-    public enum ActionObjectType
+    public enum ActionObjectTypeInd
     {
         Alias,
         GlobalTemporaryTable,

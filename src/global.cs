@@ -342,7 +342,9 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
         Reference, //reference to the object e.g. alter table ... add foregn key ...
         ReferenceExternal,
 
-        Partition //e.g. table partition
+        Partition, //e.g. table partition
+        SPackage,
+        XPackage
 
     }
     //------------------------------------------------------------------
