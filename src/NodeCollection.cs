@@ -23,7 +23,7 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
         {
             if (changeIfExist && Dictionary != null && Dictionary.ContainsKey(node.RealFullID))
             {
-                Dictionary[node.RealFullID] = node;
+                SetItem(IndexOf(Dictionary[node.RealFullID]), node);
                 return;
             }
             Add(node);

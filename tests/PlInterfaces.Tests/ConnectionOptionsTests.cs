@@ -1,0 +1,95 @@
+using System.IO;
+using System.Xml;
+using Quest.Compare.Schema.Common.PlInterfaces;
+using Xunit;
+
+namespace PlInterfaces.Tests
+{
+    public class ConnectionOptionsTests
+    {
+        private static ConnectionOptions Direct()
+        {
+            return new ConnectionOptions { DataSource = " srv ", CurrentDB = "db ", CurrentSchema = "S", Port = "50000",
+                Login = "usr", Password = "pw", DefaultSchemaAuth = "auth", Security = "ssl" };
+        }
+
+        private static ConnectionOptions RoundTrip(ConnectionOptions options)
+        {
+            var text = new StringWriter();
+            using (var writer = new XmlTextWriter(text))
+            {
+                writer.WriteStartElement("Connection");
+                options.ToXML(writer);
+                writer.WriteEndElement();
+            }
+            var doc = new XmlDocument();
+            doc.LoadXml(text.ToString());
+            var loaded = new ConnectionOptions { ConnectionType = ConnectionTypeInd.Snapshot };
+            loaded.FromXML(doc.DocumentElement);
+            return loaded;
+        }
+
+        [Fact]
+        public void FullDefJoinsTheConnectionParts()
+        {
+            ConnectionOptions options = Direct();
+            Assert.Equal("srv/db/S", options.GetFullDef("/"));
+            Assert.Equal("srv.db.S", options.ToString());
+            Assert.Equal("srv.db", options.GetFullDef(".", true));
+
+            options.ConnectionType = ConnectionTypeInd.ByAlias;
+            options.DBAlias = " AL ";
+            Assert.Equal("AL.S", options.ToString());
+
+            options.ConnectionType = ConnectionTypeInd.NotExists;
+            Assert.Equal("[No connection]", options.ToString());
+        }
+
+        [Fact]
+        public void XmlRoundTripOfADirectConnection()
+        {
+            ConnectionOptions loaded = RoundTrip(Direct());
+            Assert.Equal(ConnectionTypeInd.Full, loaded.ConnectionType);
+            Assert.Null(loaded.DBAlias);
+            Assert.Equal(new[] { " srv ", "db ", "50000", "usr", "pw", "S", "ssl", "auth" },
+                new[] { loaded.DataSource, loaded.CurrentDB, loaded.Port, loaded.Login, loaded.Password,
+                    loaded.CurrentSchema, loaded.Security, loaded.DefaultSchemaAuth });
+        }
+
+        [Fact]
+        public void XmlRoundTripOfAnAliasConnection()
+        {
+            ConnectionOptions options = Direct();
+            options.ConnectionType = ConnectionTypeInd.TOADRegistered;
+            options.DBAlias = "sample";
+            options.Home = "home";
+            ConnectionOptions loaded = RoundTrip(options);
+            Assert.Equal(ConnectionTypeInd.ByAlias, loaded.ConnectionType);
+            Assert.Equal("SAMPLE", loaded.DBAlias);
+            Assert.Equal("home", loaded.Home);
+            Assert.Null(loaded.DataSource);
+            Assert.Equal("usr", loaded.Login);
+        }
+
+        [Fact]
+        public void CloneKeepsTheCopiedFieldsAndEqualsFollowsTheHash()
+        {
+            ConnectionOptions options = Direct();
+            options.ConnectionType = ConnectionTypeInd.ByAlias;
+            options.DBAlias = "AL";
+            options.WinAuth = true;
+            options.Timeout = 30;
+            var copy = (ConnectionOptions)options.Clone();
+            Assert.NotSame(options, copy);
+            Assert.Equal(options.ToString(), copy.ToString());
+            Assert.Equal(new object[] { options.Port, options.Password, true, 30, "ssl" },
+                new object[] { copy.Port, copy.Password, copy.WinAuth, copy.Timeout, copy.Security });
+            Assert.Equal(options, copy);
+
+            copy.DataSource = "other";
+            Assert.Equal(options, copy);
+            copy.Login = "other";
+            Assert.NotEqual(options, copy);
+        }
+    }
+}
