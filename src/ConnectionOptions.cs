@@ -130,7 +130,6 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
 
             tw.WriteElementString("DefaultSchemaAuth", DefaultSchemaAuth);
             tw.WriteElementString("Login", Login);
-            tw.WriteElementString("Password", Password);
 
             tw.WriteElementString("CurrentSchema", CurrentSchema);
             if (!string.IsNullOrEmpty(Security))

@@ -51,9 +51,10 @@ namespace PlInterfaces.Tests
             ConnectionOptions loaded = RoundTrip(Direct());
             Assert.Equal(ConnectionTypeInd.Full, loaded.ConnectionType);
             Assert.Null(loaded.DBAlias);
-            Assert.Equal(new[] { " srv ", "db ", "50000", "usr", "pw", "S", "ssl", "auth" },
-                new[] { loaded.DataSource, loaded.CurrentDB, loaded.Port, loaded.Login, loaded.Password,
+            Assert.Equal(new[] { " srv ", "db ", "50000", "usr", "S", "ssl", "auth" },
+                new[] { loaded.DataSource, loaded.CurrentDB, loaded.Port, loaded.Login,
                     loaded.CurrentSchema, loaded.Security, loaded.DefaultSchemaAuth });
+            Assert.Null(loaded.Password);
         }
 
         [Fact]
