@@ -175,7 +175,9 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
         {
             ConnectionOptions res = new ConnectionOptions();
 
+            res.DisplayName = this.DisplayName;
             res.Path = this.Path;
+            res.CurrentPath = (string[])this.CurrentPath?.Clone();
             res.DataSource = this.DataSource;
             res.Login = this.Login;
             res.Password = this.Password;
@@ -186,9 +188,14 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
             res.Port = this.Port;
             res.Timeout = this.Timeout;
             res.Security = this.Security;
+            res.PrivateKey = this.PrivateKey;
+            res.CACert = this.CACert;
+            res.Cert = this.Cert;
             res.DBAlias = this.DBAlias;
             res.Home = this.Home;
             res.ConnectionType = this.ConnectionType;
+            res.Version = this.Version;
+            res.DbType = this.DbType;
             res.DefaultSchemaAuth = this.DefaultSchemaAuth;
             res.CustomConnectionString = this.CustomConnectionString;
             res.UseCustomConnString = this.UseCustomConnString;
@@ -197,7 +204,9 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
 
         public override bool Equals(object obj)
         {
-            if (this.GetHashCode() == obj.GetHashCode())
+            ConnectionOptions other = obj as ConnectionOptions;
+            if (other != null && DisplayName == other.DisplayName && ConnectionType == other.ConnectionType &&
+                DBAlias == other.DBAlias && Login == other.Login && DefaultSchemaAuth == other.DefaultSchemaAuth)
                 return true;
             return false;
         }

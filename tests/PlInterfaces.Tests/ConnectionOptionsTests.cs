@@ -73,23 +73,41 @@ namespace PlInterfaces.Tests
         }
 
         [Fact]
-        public void CloneKeepsTheCopiedFieldsAndEqualsFollowsTheHash()
+        public void CloneKeepsEveryFieldAndEqualsComparesTheIdentifyingOnes()
         {
             ConnectionOptions options = Direct();
             options.ConnectionType = ConnectionTypeInd.ByAlias;
             options.DBAlias = "AL";
             options.WinAuth = true;
             options.Timeout = 30;
+            options.DisplayName = "Sales";
+            options.Version = "11.5";
+            options.DbType = "LUW";
+            options.CurrentPath = new[] { "S", "T" };
+            options.PrivateKey = "key";
+            options.CACert = "ca";
+            options.Cert = "cert";
             var copy = (ConnectionOptions)options.Clone();
             Assert.NotSame(options, copy);
             Assert.Equal(options.ToString(), copy.ToString());
-            Assert.Equal(new object[] { options.Port, options.Password, true, 30, "ssl" },
-                new object[] { copy.Port, copy.Password, copy.WinAuth, copy.Timeout, copy.Security });
+            Assert.Equal(new object[] { options.Port, options.Password, true, 30, "ssl", "Sales", "11.5", "LUW", "key", "ca", "cert" },
+                new object[] { copy.Port, copy.Password, copy.WinAuth, copy.Timeout, copy.Security, copy.DisplayName,
+                    copy.Version, copy.DbType, copy.PrivateKey, copy.CACert, copy.Cert });
+            Assert.Equal(options.CurrentPath, copy.CurrentPath);
+            Assert.NotSame(options.CurrentPath, copy.CurrentPath);
             Assert.Equal(options, copy);
 
             copy.DataSource = "other";
             Assert.Equal(options, copy);
             copy.Login = "other";
+            Assert.NotEqual(options, copy);
+            Assert.False(options.Equals(null));
+
+            // the same two values in swapped fields give the same XORed hash, yet differ
+            copy = (ConnectionOptions)options.Clone();
+            copy.Login = options.DefaultSchemaAuth;
+            copy.DefaultSchemaAuth = options.Login;
+            Assert.Equal(options.GetHashCode(), copy.GetHashCode());
             Assert.NotEqual(options, copy);
         }
     }
