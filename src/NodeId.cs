@@ -238,8 +238,8 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
         {
             IEnumerator<NodeId> enumerator1 = Expand().GetEnumerator();
             IEnumerator<NodeId> enumerator2 = other.Expand().GetEnumerator();
-            bool moveNoxt1, moveNext2;
-            while ((moveNoxt1 = enumerator1.MoveNext()) & (moveNext2 = enumerator2.MoveNext()))
+            bool moveNext1, moveNext2;
+            while ((moveNext1 = enumerator1.MoveNext()) & (moveNext2 = enumerator2.MoveNext()))
             {
                 NodeId record1 = enumerator1.Current;
                 NodeId record2 = enumerator2.Current;
@@ -261,7 +261,7 @@ namespace Quest.Compare.Schema.Common.PlInterfaces
                     return res;                    
             }
             
-            if (moveNoxt1)
+            if (moveNext1)
                 return 1;
             if (moveNext2)
                 return -1;
